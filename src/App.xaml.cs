@@ -1,0 +1,10 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Demo
+{
+    public partial class App : Application
+    {
+
+    }//App
+}//demo
