@@ -23,6 +23,13 @@ namespace Demo
             Hide();
         }//BtnExit_Click
 
+        //The title bar's close hides the window too, as a closed window can't be shown again
+        private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            e.Cancel = true;
+            Hide();
+        }//Window_Closing
+
         private void Lstp_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
 

@@ -25,6 +25,9 @@ namespace Demo
             // Must run before any control is used; the field initializers above have already
             // created newWin and store by this point.
             InitializeComponent();
+            // newWin, created first by the field initializer, became the application's main window;
+            // taking that place back lets closing this window end the program, hidden newWin included.
+            Application.Current.MainWindow = this;
         }
         
         
@@ -92,13 +95,14 @@ namespace Demo
                 TxtSname.Clear();
                 TxtSkype.Clear();
                 TxtTel.Clear();
+                TxtPref.Clear();
                 RbEmail.IsChecked = false;
                 RbSkype.IsChecked = false;
                 RbTel.IsChecked = false;
                 LblPref.Content = null;
 
                 //Incrementing the ID to be displayed in the textbox
-                TxtID.Text = Convert.ToString(10001 + store.ids.Count());
+                TxtID.Text = Convert.ToString(store.ids.DefaultIfEmpty(10000).Max() + 1);
 
                 //Setting the flag to false
                 flag = false;
@@ -135,8 +139,9 @@ namespace Demo
                     TxtSkype.Text = found.skype;
                     TxtTel.Text = found.telnum;
                     TxtPref.Text = found.prefcont;
-                    // Only the exact strings written by the radio button handlers update the
-                    // label; any other value leaves the previous label text in place.
+                    // Only the exact strings written by the radio button handlers fill the label;
+                    // any other value leaves it empty.
+                    LblPref.Content = null;
                     if (TxtPref.Text == "Email")
                     {
                         //Displays the confirmation label for the default
@@ -164,8 +169,8 @@ namespace Demo
             //For loop to iterate in reverse through the ListBox
             for (int i = LstID.Items.Count - 1; i >= 0; i--)
             {
-                //If the ListBox item contains the searched ID remove it
-                if (LstID.Items[i].ToString().Contains(TxtID.Text))
+                //If the ListBox item's ID is the searched ID remove it
+                if (((ListBoxItem)LstID.Items[i]).Content.ToString().Split(' ')[0] == TxtID.Text)
                 {
                     // Looping backwards keeps the indexes of items not yet visited valid after
                     // RemoveAt. The same index is removed from Lstp because BtnAdd appends to both
@@ -181,12 +186,12 @@ namespace Demo
                 {
                     //Gets the index of the Selected Item
                     int index = LstID.Items.IndexOf(LstID.SelectedItem);
+                    //Deletiing the Customer from the MailingList
+                    store.delete(Convert.ToInt32(((ListBoxItem)LstID.SelectedItem).Content.ToString().Split(' ')[0]));
                     //Removes the index selected
                     LstID.Items.RemoveAt(index);
                     //Removing the entry from the other window
                     newWin.Lstp.Items.RemoveAt(index);
-                    //Deletiing the Customer from the MailingList
-                    store.delete(Convert.ToInt32(TxtID.Text));
                 }//else if
             }//for
 
@@ -205,8 +210,8 @@ namespace Demo
         }//BtnDel_Click
 
         /// <summary>
-        /// Resets the form and proposes the next ID as 10001 plus the number of stored IDs; with 3
-        /// stored it shows 10004.
+        /// Resets the form and proposes the next ID as one past the highest stored ID, 10001 when none
+        /// is stored; with 10001 to 10003 stored it shows 10004.
         /// </summary>
         private void BtnClear_Click(object sender, RoutedEventArgs e)
         {
@@ -217,13 +222,14 @@ namespace Demo
             TxtSname.Clear();
             TxtSkype.Clear();
             TxtTel.Clear();
+            TxtPref.Clear();
             LblPref.Content = null;
             RbEmail.IsChecked = false;
             RbSkype.IsChecked = false;
             RbTel.IsChecked = false;
 
             //Assigns the textbox to the new ID
-            TxtID.Text = Convert.ToString(10001 + store.ids.Count());
+            TxtID.Text = Convert.ToString(store.ids.DefaultIfEmpty(10000).Max() + 1);
         }//BtnClear_Click
 
         //Changes the label's text and stores the preferred contact method
@@ -274,6 +280,7 @@ namespace Demo
                     TxtSkype.Text = lbiCust.skype;
                     TxtTel.Text = lbiCust.telnum;
                     TxtPref.Text = lbiCust.prefcont;
+                    LblPref.Content = null;
 
                     //Display text
                     if (TxtPref.Text == "Email")

@@ -15,7 +15,7 @@ namespace BusinessObjects.Tests
             return new Customer { ID = id, firstname = firstname, sname = "Smith", email = "a@b.c", skype = "sk", telnum = "0131", prefcont = "Skype" };
         }//Make
 
-        //Add job: each customer comes back with its fields; next ID job: ids counts them
+        //Add job: each customer comes back with its fields; next ID job: ids holds their IDs
         [Fact]
         public void AddThenFindGivesEachBackAndIdsCountsThem()
         {
@@ -33,6 +33,7 @@ namespace BusinessObjects.Tests
             Assert.Equal("Skype", found.prefcont);
             Assert.Equal("Ann", store.find(10001).firstname);
             Assert.Equal(2, store.ids.Count());
+            Assert.Equal(10002, store.ids.Max());
         }//AddThenFindGivesEachBackAndIdsCountsThem
 
         //Delete job: the customer is gone; an ID not stored changes nothing
