@@ -66,8 +66,8 @@ namespace Demo
                 //Adding to the other window
                 newWin.Lstp.Items.Add(lbiTemp);
 
-                //Casting and concenating the data to the listbox
-                lbi.Content = Convert.ToInt32(TxtID.Text) + " " + c.firstname + " " +c.sname;
+                //Concatenating the data to the listbox
+                lbi.Content = c.ID + " " + c.firstname + " " +c.sname;
                 // Set only after both list boxes have their entries; adding to the store and
                 // resetting the form below depend on it.
                 flag = true;
