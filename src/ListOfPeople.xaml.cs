@@ -12,7 +12,7 @@ namespace Demo
         {
             // Creates Lstp, which MainWindow fills as soon as entries are added.
             InitializeComponent();
-        }//LstOfPeople
+        }//ListOfPeople
 
 
         //Had to use hide instead of close otherwise I couldnt call it again

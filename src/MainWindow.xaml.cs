@@ -322,6 +322,6 @@ namespace Demo
         private void TxtID_TextChanged(object sender, TextChangedEventArgs e)
         {
 
-        }//TextChanged
+        }//TxtID_TextChanged
     }//MainWindow
 }//Demo
